@@ -1,0 +1,6 @@
+namespace Draberio {
+    
+    
+    public partial class Global {
+    }
+}

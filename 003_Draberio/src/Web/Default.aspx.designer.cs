@@ -1,0 +1,6 @@
+namespace Draberio.Web {
+    
+    
+    public partial class Default {
+    }
+}
