@@ -24,7 +24,7 @@ namespace Draberio.UI
 				if (!_enableSmtpMailStorage.HasValue)
 				{
 					_enableSmtpMailStorage = false;
-					string tEnabled = ConfigurationManager.AppSettings["SMTPSENTBOXPATH"];	
+					string tEnabled = ConfigurationManager.AppSettings["ENABLESMTPMAILSTORAGE"];	
 					if (!string.IsNullOrEmpty(tEnabled))
 					{
 						tEnabled = tEnabled.ToUpper();

@@ -42,21 +42,25 @@ namespace Draberio.UI
 			tEmail.EmailSubject = Subject;
 			// The link is built as UrlRoot plus a relative page path, so it relies on UrlRoot
 			// ending in "/".
-			tEmail.EmailHtmlMessage = "Click <a href='" + Properties.UrlRoot + "Pages/Dashboard.aspx?RegistrationID=" + 
+			tEmail.EmailHtmlMessage = "Click <a href='" + Properties.UrlRoot + "Pages/Home.aspx?RegistrationID=" + 
                 RegistrationID.ToString() + "'>here</a> to complete your registration...";
 			// Plain-text body for mail clients that do not show HTML; it holds the full URL to
 			// copy and paste.
 			tEmail.EmailTextMessage = "If you can read this, it means that your email does not render in HTML, and is text only.  This means that, to " +
 				"complete your registration on Draberio, you will have to copy and paste the following URL into an Internet browser: " +
-                Properties.UrlRoot + "Pages/Registration.aspx?Register=" + RegistrationID.ToString();
+                Properties.UrlRoot + "Pages/Register.aspx?Register=" + RegistrationID.ToString();
 			tEmail.Send(RegistrationID);
 		}
 
         public static UserModel RegisterUser(string FirstName, string LastName, string Password, DateTime DateOfBirth,
             string EmailAddress, string Gender)
         {
-            // Passes the details straight to UserController.RegisterPerson, with no checks here.
-            return UserController.RegisterPerson(FirstName, LastName, Password, DateOfBirth, EmailAddress, Gender);
+            // Passes the details straight to UserController.RegisterPerson, with no checks here, and
+            // sends the new member the registration email.
+            UserModel user = UserController.RegisterPerson(FirstName, LastName, Password, DateOfBirth, EmailAddress, Gender);
+            if (user != null)
+                SendRegistrationEmail(EmailAddress, user.UserID);
+            return user;
         }
 
     }

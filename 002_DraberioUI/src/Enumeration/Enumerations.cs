@@ -7,7 +7,8 @@ namespace Draberio.UI.Enumeration
 	{
 		Unknown,
 		Database,
-		Dynamic
+		Dynamic,
+		Application
 	}
 	public enum EnumLanguage
 	{

@@ -36,6 +36,10 @@ namespace Draberio.Web.UserControls
 
         protected void Page_Load(object sender, EventArgs e)
         {
+            // The remembered username fills the login box when a page first loads.
+            HttpCookie cookie = Request.Cookies["DRABERIOLOGIN"];
+            if (!IsPostBack && cookie != null)
+                txtLoginUsername.Text = cookie.Value;
         }
 
         #endregion Page_Load
@@ -63,6 +67,8 @@ namespace Draberio.Web.UserControls
             {
                 pnlMenuWelcome.Visible = true;
             }
+
+            sessionCheck();
         }
 
         #endregion OnPreRender
@@ -110,7 +116,7 @@ namespace Draberio.Web.UserControls
                         string message = "The registration failed because an existing user with this email address and password already exists.  Since you already know the email address and password, we have saved you the trouble of logging on again and have directed you to your home page.";
 
                         currentPage.Messages.Add(new UI.Message(EnumMessageOrigin.Application, title, message));
-                        Response.Redirect("~/Pages/Dashboard.aspx");
+                        Response.Redirect("~/Pages/Home.aspx");
                     }
                 }
                 else
@@ -203,7 +209,7 @@ namespace Draberio.Web.UserControls
                 }
 
                 // Redirect ends the request here, so nothing after it runs on a successful login.
-                Response.Redirect("~/Pages/Dashboard.aspx");
+                Response.Redirect("~/Pages/Home.aspx");
             }
             else
             {

@@ -35,7 +35,7 @@ namespace Draberio.Web.UserControls
             if (CurrentUser != null)
             {
                 mnuDynamic.Items.Add(new System.Web.UI.WebControls.MenuItem("Home", "my Home", "", "~/Pages/Home.aspx"));
-                mnuDynamic.Items.Add(new System.Web.UI.WebControls.MenuItem("Profile", "my Profile", "", "~/Pages/Profile.aspx"));
+                mnuDynamic.Items.Add(new System.Web.UI.WebControls.MenuItem("Profile", "my Profile", "", "~/Pages/Register.aspx"));
                 mnuDynamic.Items.Add(new System.Web.UI.WebControls.MenuItem("Upload Rolling Ads Media", "Rolling Ads Media", "", "~/Pages/UploadRollingAds.aspx"));
             }
         }

@@ -1,0 +1,2 @@
+<%@ Control Language="C#" AutoEventWireup="true" CodeBehind="Menu.ascx.cs" Inherits="Draberio.Web.UserControls.Menu" %>
+<asp:Menu ID="mnuDynamic" runat="server" Orientation="Horizontal" OnMenuItemDataBound="MainMenu_ItemDataBound" />
