@@ -38,7 +38,11 @@ start_database() {
 
 stop_site() {
     for name in nginx fastcgi smtp; do
-        [ -f "$RUN/$name.pid" ] && kill "$(cat "$RUN/$name.pid")" 2>/dev/null || true
+        [ -f "$RUN/$name.pid" ] || continue
+        local pid
+        pid=$(cat "$RUN/$name.pid")
+        kill "$pid" 2>/dev/null || true
+        for _ in $(seq 1 50); do kill -0 "$pid" 2>/dev/null || break; sleep 0.2; done
         rm -f "$RUN/$name.pid"
     done
 }

@@ -50,27 +50,25 @@ namespace BinaryCode.Mail
         /// </summary>
         public void Send(Guid MessageID)
         {
-            using (MailMessage message = BuildMessage())
+            try
             {
-                try
+                using (MailMessage message = BuildMessage())
+                using (var client = new SmtpClient(_settings.Server, _settings.Port) { Timeout = _settings.Timeout })
                 {
-                    using (var client = new SmtpClient(_settings.Server, _settings.Port) { Timeout = _settings.Timeout })
-                    {
-                        if (_settings.UseLogin)
-                            client.Credentials = new NetworkCredential(_settings.UserName, _settings.Password);
-                        client.Send(message);
-                    }
+                    if (_settings.UseLogin)
+                        client.Credentials = new NetworkCredential(_settings.UserName, _settings.Password);
+                    client.Send(message);
                 }
-                catch (Exception)
-                {
-                    if (string.IsNullOrEmpty(_settings.ErrorBoxPath))
-                        throw;
-                    Store(message, _settings.ErrorBoxPath, MessageID);
-                    return;
-                }
-                if (_settings.EnableMailStorage && !string.IsNullOrEmpty(_settings.SentBoxPath))
-                    Store(message, _settings.SentBoxPath, MessageID);
             }
+            catch (Exception)
+            {
+                if (string.IsNullOrEmpty(_settings.ErrorBoxPath))
+                    throw;
+                Store(_settings.ErrorBoxPath, MessageID);
+                return;
+            }
+            if (_settings.EnableMailStorage && !string.IsNullOrEmpty(_settings.SentBoxPath))
+                Store(_settings.SentBoxPath, MessageID);
         }
 
         private MailMessage BuildMessage()
@@ -89,14 +87,16 @@ namespace BinaryCode.Mail
         }
 
         /// <summary>
-        /// Writes the message as Folder/MessageID.eml through a pickup directory of its own.
+        /// Writes the message as Folder/MessageID.eml through a pickup directory of its own; the message
+        /// is built anew, as sending reads its bodies to the end.
         /// </summary>
-        private static void Store(MailMessage Message, string Folder, Guid MessageID)
+        private void Store(string Folder, Guid MessageID)
         {
             string pickup = Path.Combine(Folder, MessageID.ToString());
             Directory.CreateDirectory(pickup);
+            using (MailMessage message = BuildMessage())
             using (var client = new SmtpClient { DeliveryMethod = SmtpDeliveryMethod.SpecifiedPickupDirectory, PickupDirectoryLocation = pickup })
-                client.Send(Message);
+                client.Send(message);
             foreach (string file in Directory.GetFiles(pickup))
                 File.Copy(file, Path.Combine(Folder, MessageID + ".eml"), true);
             Directory.Delete(pickup, true);
