@@ -6,6 +6,7 @@ using System.Net.Http;
 using System.Text.RegularExpressions;
 using Draberio.DataModel;
 using Draberio.UI;
+using Npgsql;
 using Xunit;
 
 // The tests share one site and one SMTP stand-in, which takes one connection at a time.
@@ -60,6 +61,11 @@ namespace Draberio.Tests
             return Read(_http.PostAsync(Url, form).Result);
         }
 
+        public byte[] GetBytes(string path)
+        {
+            return _http.GetByteArrayAsync(new Uri(Root, path)).Result;
+        }
+
         private string Read(HttpResponseMessage response)
         {
             Url = response.RequestMessage.RequestUri;
@@ -85,12 +91,19 @@ namespace Draberio.Tests
         }
 
         /// <summary>
-        /// A member registered through UIController, then logged in through the banner.
+        /// A member registered through UIController, changed by the SQL given (@person is the member's
+        /// PersonID), then logged in through the banner.
         /// </summary>
-        public static Site LoggedIn(out UserModel user, bool remember = false)
+        public static Site LoggedIn(out UserModel user, bool remember = false, string gender = "F", string sql = null)
         {
             string email = NewEmail();
-            user = UIController.RegisterUser("Ann", "Smith", "secret", new DateTime(1990, 5, 17), email, "F");
+            user = UIController.RegisterUser("Ann", "Smith", "secret", new DateTime(1990, 5, 17), email, gender);
+            if (sql != null)
+                using (var command = new NpgsqlCommand(sql, Draberio.Data.DataController.GetConnection()))
+                {
+                    command.Parameters.AddWithValue("person", ((PersonModel)user).PersonID);
+                    command.ExecuteNonQuery();
+                }
             var site = new Site();
             site.Get("Pages/Home.aspx");
             site.PostBack(null, "banner1$txtLoginUsername", email, "banner1$txtLoginPassword", "secret",

@@ -71,18 +71,18 @@ namespace Draberio.Web.Pages
             {
                 txtFirstName.Text = CurrentUser.FirstName;
                 txtLastName.Text = CurrentUser.LastName;
-                txtTitle.Text = CurrentUser.Title.Title;
+                txtTitle.Text = CurrentUser.Title == null ? "" : CurrentUser.Title.Title;
                 txtInitials.Text = CurrentUser.Initials;
                 txtIdentityNumber.Text = CurrentUser.IdNumber;
                 txtDateOfBirth.Text = CurrentUser.DateOfBirth.ToString("yyyy-MM-dd");
-                // GenderID 1 selects male and 2 selects female. Any other value leaves both
-                // unchecked.
-                if (CurrentUser.Gender.GenderID == 1)
+                // GenderID 1 selects male and 2 selects female. Any other value, or no gender,
+                // leaves both unchecked.
+                if (CurrentUser.Gender != null && CurrentUser.Gender.GenderID == 1)
                     radMale.Checked = true;
-                if (CurrentUser.Gender.GenderID == 2)
+                if (CurrentUser.Gender != null && CurrentUser.Gender.GenderID == 2)
                     radFemale.Checked = true;
                 txtEmailAddress.Text = CurrentUser.EmailAddress;
-                txtHomeLanguage.Text = CurrentUser.Language.Language;
+                txtHomeLanguage.Text = CurrentUser.Language == null ? "" : CurrentUser.Language.Language;
             }
         }
 

@@ -1,0 +1,1 @@
+<%@ WebHandler Language="C#" CodeBehind="ProfilePicture.ashx.cs" Class="Draberio.Web.Pages.ProfilePicture" %>
