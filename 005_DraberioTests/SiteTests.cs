@@ -83,8 +83,8 @@ namespace Draberio.Tests
             Assert.Equal("/Pages/Home.aspx", site.Url.AbsolutePath);
             Assert.Contains("Welcome  Ann Smith", site.Html);
             Assert.Contains(">Logout</a>", site.Html);
-            foreach (string item in new[] { "Home.aspx\">Home", "Register.aspx\">Profile", "UploadRollingAds.aspx\">Upload Rolling Ads Media" })
-                Assert.Contains(item, site.Html);
+            foreach (string item in new[] { "Home.aspx\"[^>]*>Home<", "Register.aspx\"[^>]*>Profile<", "UploadRollingAds.aspx\"[^>]*>Upload Rolling Ads Media<" })
+                Assert.Matches("href=\"" + item, site.Html);
         }
 
         [Fact]
