@@ -37,8 +37,6 @@ namespace AjaxControlToolkit
 
         public void Show() { _shown = true; }
 
-        public void Hide() { _shown = false; }
-
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);
@@ -68,7 +66,6 @@ namespace AjaxControlToolkit
 
     public class MaskedEditExtender : ExtenderControlBase
     {
-        public string Mask { get; set; }
     }
 
     /// <summary>
@@ -112,8 +109,6 @@ namespace AjaxControlToolkit
         public string ImagePath { get; set; }
         public string Name { get; set; }
         public string Description { get; set; }
-
-        public Slide() { }
 
         public Slide(string imagePath, string name, string description)
         {

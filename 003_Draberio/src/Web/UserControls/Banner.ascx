@@ -28,7 +28,7 @@
             <p><label>Last name</label><asp:TextBox ID="txtLastName" runat="server" /></p>
             <p><label>Date of birth (yyyy-MM-dd)</label><asp:TextBox ID="txtDateOfBirth" runat="server" />
                 <ajaxToolkit:CalendarExtender ID="dateOfBirthExtender" runat="server" TargetControlID="txtDateOfBirth" Format="yyyy-MM-dd" />
-                <ajaxToolkit:MaskedEditExtender ID="mskDateOfBirthExtender" runat="server" TargetControlID="txtDateOfBirth" Mask="9999-99-99" /></p>
+                <ajaxToolkit:MaskedEditExtender ID="mskDateOfBirthExtender" runat="server" TargetControlID="txtDateOfBirth" /></p>
             <p><label>Gender</label><asp:RadioButton ID="radMale" runat="server" GroupName="Gender" Text="Male" />
                 <asp:RadioButton ID="radFemale" runat="server" GroupName="Gender" Text="Female" /></p>
             <p><label>Email address</label><asp:TextBox ID="txtEmailAdress" runat="server" /></p>
