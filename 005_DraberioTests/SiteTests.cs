@@ -52,6 +52,10 @@ namespace Draberio.Tests
 
             site.PostBack(null, "btnConfirmMessage", "OK");
             Assert.False(site.PopupShown("ctl00_pnlMessage"));
+
+            Register(site, "1990-05-17", "not-an-email");
+            site.Get("Pages/Home.aspx");
+            Assert.False(site.PopupShown("ctl00_pnlMessage"));
         }
 
         [Fact]

@@ -12,8 +12,9 @@ namespace Draberio.Web
     public partial class Master : System.Web.UI.MasterPage
     {
         /// <summary>
-        /// Shows the latest message in the message popup. Its OK button posts back, and BasePage
-        /// clears the messages on every postback, so the popup stays closed after it.
+        /// Shows the latest message in the message popup, then clears the list so it shows only in
+        /// this response. A redirect ends the request before this runs, so messages added before it
+        /// show on the page it leads to.
         /// </summary>
         protected override void OnPreRender(EventArgs e)
         {
@@ -25,6 +26,7 @@ namespace Draberio.Web
                 lblMessageTitle.Text = messages[messages.Count - 1].Title;
                 lblMessageBody.Text = messages[messages.Count - 1].Body;
                 mpeMessage.Show();
+                messages.Clear();
             }
         }
     }
