@@ -53,6 +53,8 @@ namespace Draberio.Tests
             site.Get("Pages/Register.aspx");
             site.PostBack(null, "MainContent$uploaderProfileImage2", png.ToArray(), "MainContent$btnUpdateImageProfile", "Update");
             Assert.Contains("src=\"http://127.0.0.1:8080/Pages/ProfilePicture.ashx\"", site.Html);
+            site.PostBack(null, "MainContent$uploaderProfileImage2", new byte[] { 1, 2, 3 }, "MainContent$btnUpdateImageProfile", "Update");
+            Assert.Contains("The file that you uploaded is not an image.", site.Html);
 
             var shown = new Bitmap(new MemoryStream(site.GetBytes("Pages/ProfilePicture.ashx")));
             Assert.Equal(picture.Size, shown.Size);

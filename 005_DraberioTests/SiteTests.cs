@@ -71,6 +71,9 @@ namespace Draberio.Tests
 
             string email = Site.NewEmail();
             Register(site, "1990-05-17", email);
+            Register(site, "1990-05-17", email, "other");
+            Assert.Contains("a user with this email address already exists", site.Html);
+            Assert.True(site.PopupShown("ctl00_pnlMessage"));
             Register(site, "1990-05-17", email);
             Assert.Equal("/Pages/Home.aspx", site.Url.AbsolutePath);
             Assert.Contains("an existing user with this email address and password already exists", site.Html);
@@ -134,11 +137,11 @@ namespace Draberio.Tests
             Assert.DoesNotContain("Welcome", site.Html);
         }
 
-        private static void Register(Site site, string dateOfBirth, string email)
+        private static void Register(Site site, string dateOfBirth, string email, string password = "secret")
         {
             site.PostBack(null, "banner1$txtFirstName", "Cara", "banner1$txtLastName", "Doe",
                 "banner1$txtDateOfBirth", dateOfBirth, "banner1$txtEmailAdress", email,
-                "banner1$txtRegisterPassword", "secret", "banner1$txtRegisterConfirmPassword", "secret",
+                "banner1$txtRegisterPassword", password, "banner1$txtRegisterConfirmPassword", password,
                 "banner1$btnRegister", "Register");
         }
     }

@@ -1,5 +1,4 @@
 using AjaxControlToolkit;
-using Draberio.DataController;
 using System;
 using System.Web;
 using System.Web.UI;
@@ -18,7 +17,6 @@ namespace Draberio.Web.Pages
             PageRequiresLogin = false;
 
             base.OnInit(e);
-            var user = UserController.GetUser("member@mail.example", "PASSWORD_PLACEHOLDER");
         }
 
         #endregion Init

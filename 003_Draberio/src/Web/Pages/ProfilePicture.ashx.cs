@@ -1,4 +1,5 @@
 using Draberio.UI;
+using System;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Web;
@@ -17,7 +18,16 @@ namespace Draberio.Web.Pages
         {
             // Register.OnLoad keeps an Image under this key, uploaderProfileImage_UploadComplete the bytes.
             object picture = context.Session["ProfilePicture"];
-            System.Drawing.Image image = picture is byte[] ? Utilities.ImageFromBytes((byte[])picture) : picture as System.Drawing.Image;
+            System.Drawing.Image image;
+            try
+            {
+                image = picture is byte[] ? Utilities.ImageFromBytes((byte[])picture) : picture as System.Drawing.Image;
+            }
+            catch (ArgumentException)
+            {
+                // Bytes that are not an image are written out as no picture.
+                image = null;
+            }
             if (image == null)
                 return;
 

@@ -1,6 +1,7 @@
 using Draberio.DataController;
 using Draberio.DataModel;
 using Draberio.UI;
+using Draberio.UI.Enumeration;
 using Draberio.Web.Classes;
 using System;
 using System.Drawing;
@@ -42,8 +43,8 @@ namespace Draberio.Web.Pages
         {
             base.OnLoad(e);
 
-            // Image.FromStream throws if the bytes are not an image. The stream stays open because
-            // the GDI+ image reads from it for its lifetime.
+            // Bytes that are not an image keep the current picture and show a message. The stream
+            // stays open because the GDI+ image reads from it for its lifetime.
             if (uploaderProfileImage2.HasFile)
             {
                 byte[] contents = Utilities.BytesFromStream(uploaderProfileImage2.PostedFile.InputStream);
@@ -51,9 +52,16 @@ namespace Draberio.Web.Pages
                 if (contents != null)
                 {
                     MemoryStream ms = new MemoryStream(contents);
-                    System.Drawing.Image currentProfileImage = System.Drawing.Image.FromStream(ms);
+                    try
+                    {
+                        System.Drawing.Image currentProfileImage = System.Drawing.Image.FromStream(ms);
 
-                    HttpContext.Current.Session["ProfilePicture"] = currentProfileImage;
+                        HttpContext.Current.Session["ProfilePicture"] = currentProfileImage;
+                    }
+                    catch (ArgumentException)
+                    {
+                        Messages.Add(new UI.Message(EnumMessageOrigin.Application, "Upload Failed...", "The file that you uploaded is not an image."));
+                    }
                 }
             }
 

@@ -118,6 +118,13 @@ namespace Draberio.Web.UserControls
                         currentPage.Messages.Add(new UI.Message(EnumMessageOrigin.Application, title, message));
                         Response.Redirect("~/Pages/Home.aspx");
                     }
+                    else
+                    {
+                        string title = "Registration Failed...";
+                        string message = "The registration failed because a user with this email address already exists.";
+
+                        currentPage.Messages.Add(new UI.Message(EnumMessageOrigin.Application, title, message));
+                    }
                 }
                 else
                 {
