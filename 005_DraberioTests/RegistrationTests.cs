@@ -50,6 +50,18 @@ namespace Draberio.Tests
                 expire.ExecuteNonQuery();
             }
             Assert.Null(UserController.GetUser(email, "secret"));
+
+            using (var read = new NpgsqlCommand("UPDATE users SET IsActive = false WHERE UserID = @user; " +
+                "SELECT u.*, p.*, NULL AS Gender, NULL AS Industry FROM users u JOIN person p USING (PersonID) WHERE u.UserID = @user",
+                Draberio.Data.DataController.GetConnection()))
+            {
+                read.Parameters.AddWithValue("user", user.UserID);
+                using (var reader = read.ExecuteReader())
+                {
+                    reader.Read();
+                    Assert.False(new UserModel(reader).IsActive);
+                }
+            }
         }
     }
 

@@ -32,10 +32,9 @@ namespace Draberio.DataModel
         string _emailAddress = "";
         string _idNumber = "";
         /// <summary>
-        /// A new person, or a row with a NULL DateOfBirth, gets the time of construction rather
-        /// than an empty date.
+        /// A new person, or a row with a NULL DateOfBirth, gets an empty date (DateTime.MinValue).
         /// </summary>
-        DateTime _dateOfBirth = DateTime.Now;
+        DateTime _dateOfBirth = DateTime.MinValue;
         GenderModel _gender = null;
         string _phoneCell = "";
         string _phoneWork = "";
@@ -50,10 +49,10 @@ namespace Draberio.DataModel
         }
 
         /// <summary>
-        /// Does not call the reader-based base constructor, so IsActive is never read from the row
-        /// and stays true.
+        /// The reader-based base constructor reads IsActive from the same row.
         /// </summary>
         public PersonModel(System.Data.IDataReader Reader)
+            :base(Reader)
         {
             _isNew = false;
 
