@@ -72,7 +72,7 @@ namespace Draberio.Tests
         {
             Assert.True(Utilities.IsValidEmailAddress("ann.smith+news@mail.example.com"));
             Assert.False(Utilities.IsValidEmailAddress("ann.smith"));
-            Assert.False(Utilities.IsValidEmailAddress("ann@mail.example"));
+            Assert.True(Utilities.IsValidEmailAddress("ann@mail.example"));
         }
 
         [Fact]

@@ -22,18 +22,16 @@ namespace Draberio.UI
 
 		public static bool IsValidEmailAddress(string EmailAddress)
 		{
-			string pattern = @"^[\w!#$%&'*+\-/=?\^_`{|}~]+(\.[\w!#$%&'*+\-/=?\^_`{|}~]+)*@((([\-\w]+\.)+[a-zA-Z]{2,4})|(([0-9]{1,3}\.){3}[0-9]{1,3}))$";
+			string pattern = @"^[\w!#$%&'*+\-/=?\^_`{|}~]+(\.[\w!#$%&'*+\-/=?\^_`{|}~]+)*@((([\-\w]+\.)+[a-zA-Z]{2,})|(([0-9]{1,3}\.){3}[0-9]{1,3}))$";
 			Regex validator = new Regex(pattern);
 			return validator.IsMatch(EmailAddress);
 		}
 
 		public static Image ImageFromBytes(byte[] ImageBytes)
 		{
+			// The stream stays open because the GDI+ image reads from it for its lifetime.
 			MemoryStream inputStream = new MemoryStream(ImageBytes);
 			Image takenImage = Image.FromStream(inputStream);
-
-			inputStream.Close();
-			inputStream.Dispose();
 
 			return takenImage;
 		}
