@@ -8,7 +8,7 @@ set -euo pipefail
 cd "$(dirname "$0")"
 ROOT=$(pwd)
 RUN=$ROOT/.run
-WEB=$ROOT/003_Draberio/src/Web
+WEB=$ROOT/Draberio/Web
 export MONO_IOMAP=all
 
 install_missing() {
@@ -32,7 +32,7 @@ start_database() {
     if [ -z "$($sql "psql -tAc \"SELECT 1 FROM pg_database WHERE datname = 'draberio'\"")" ]; then
         $sql "createdb -O draberio draberio"
         PGPASSWORD=draberio psql -h 127.0.0.1 -U draberio -d draberio -v ON_ERROR_STOP=1 -q \
-            -f 004_DraberioDataController/Draberio.sql
+            -f Draberio.DataController/Draberio.sql
     fi
 }
 
@@ -105,7 +105,7 @@ case "${1:-start}" in
         trap stop_site EXIT
         start_site
         mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe \
-            005_DraberioTests/bin/Debug/net48/Draberio.Tests.dll
+            Draberio.Tests/bin/Debug/net48/Draberio.Tests.dll
         ;;
     *)
         echo "usage: $0 start|stop|test" >&2
