@@ -28,8 +28,7 @@ namespace Draberio.DataModel
             string Field = "";
 
             Field = "IsActive";
-            int dbOrdinal = -1;
-            dbOrdinal = DataReader.GetOrdinal(Field);
+            int dbOrdinal = DataReader.GetOrdinal(Field);
             // A NULL IsActive leaves the entity active.
             if (!DataReader.IsDBNull(dbOrdinal))
                 _isActive = DataReader.GetBoolean(dbOrdinal);

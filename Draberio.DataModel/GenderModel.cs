@@ -6,7 +6,7 @@ namespace Draberio.DataModel
         /// <summary>
         /// The dirty flag is raised only when the gender text actually changes.
         /// </summary>
-        public string Gender { get { return _gender; } set { if (_gender != value) { _isDirty = true; ; _gender = value; } } }
+        public string Gender { get { return _gender; } set { if (_gender != value) { _isDirty = true; _gender = value; } } }
         public int? DisplayIndex 
         { 
             get { return _displayIndex; } 
@@ -14,7 +14,7 @@ namespace Draberio.DataModel
             { 
                 if (_displayIndex != value) 
                 { 
-                    _isDirty = true;; 
+                    _isDirty = true; 
                     _displayIndex = value; 
                 } 
             } 

@@ -9,14 +9,14 @@ namespace Draberio.DataModel
         /// The dirty flag is raised only when the value actually differs, so assigning the same
         /// string leaves the record clean.
         /// </summary>
-        public string Industry { get { return _industry; } set { if (_industry != value) { _isDirty = true; ; _industry = value; } } }
+        public string Industry { get { return _industry; } set { if (_industry != value) { _isDirty = true; _industry = value; } } }
         public int? DisplayIndex { 
             get { return _displayIndex; } 
             set
             { 
                 if (_displayIndex != value) 
                 { 
-                    _isDirty = true;; 
+                    _isDirty = true; 
                     _displayIndex = value; 
                 } 
             } 

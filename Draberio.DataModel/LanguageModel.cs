@@ -6,7 +6,7 @@ namespace Draberio.DataModel
         /// <summary>
         /// The dirty flag is raised only when the language text actually changes.
         /// </summary>
-        public string Language { get { return _language; } set { if (_language != value) { _isDirty = true; ; _language = value; } } }
+        public string Language { get { return _language; } set { if (_language != value) { _isDirty = true; _language = value; } } }
         public int? DisplayIndex 
         { 
             get { return _displayIndex; } 
@@ -14,7 +14,7 @@ namespace Draberio.DataModel
             { 
                 if (_displayIndex != value) 
                 { 
-                    _isDirty = true;; 
+                    _isDirty = true; 
                     _displayIndex = value; 
                 } 
             } 

@@ -6,7 +6,7 @@ namespace Draberio.DataModel
         /// <summary>
         /// The dirty flag is raised only when the title text actually changes.
         /// </summary>
-        public string Title { get { return _title; } set { if (_title != value) { _isDirty = true;; _title = value; } } }
+        public string Title { get { return _title; } set { if (_title != value) { _isDirty = true; _title = value; } } }
         public int? DisplayIndex 
         { 
             get { return _displayIndex; } 
@@ -14,7 +14,7 @@ namespace Draberio.DataModel
             { 
                 if (_displayIndex != value) 
                 { 
-                    _isDirty = true;; 
+                    _isDirty = true; 
                     _displayIndex = value; 
                 } 
             } 
