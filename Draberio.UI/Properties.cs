@@ -118,11 +118,11 @@ namespace Draberio.UI
 				if (!_smtpUseBase64.HasValue)
 				{
 					_smtpUseBase64 = false;
-					string tLogin = ConfigurationManager.AppSettings["SMTPUSEBASE64"];
-					if (!string.IsNullOrEmpty(tLogin))
+					string tUseBase64 = ConfigurationManager.AppSettings["SMTPUSEBASE64"];
+					if (!string.IsNullOrEmpty(tUseBase64))
 					{
-						tLogin = tLogin.ToUpper();
-						_smtpUseBase64 = (tLogin == "TRUE" || tLogin == "1" || tLogin == "YES");
+						tUseBase64 = tUseBase64.ToUpper();
+						_smtpUseBase64 = (tUseBase64 == "TRUE" || tUseBase64 == "1" || tUseBase64 == "YES");
 					}
 				}
 				return _smtpUseBase64.Value;
@@ -208,11 +208,11 @@ namespace Draberio.UI
 				if (!_enableLogging.HasValue)
 				{
 					_enableLogging = false;
-					string tLogin = ConfigurationManager.AppSettings["ENABLELOGGING"];
-					if (!string.IsNullOrEmpty(tLogin))
+					string tEnabled = ConfigurationManager.AppSettings["ENABLELOGGING"];
+					if (!string.IsNullOrEmpty(tEnabled))
 					{
-						tLogin = tLogin.ToUpper();
-						_enableLogging = (tLogin == "TRUE" || tLogin == "1" || tLogin == "YES");
+						tEnabled = tEnabled.ToUpper();
+						_enableLogging = (tEnabled == "TRUE" || tEnabled == "1" || tEnabled == "YES");
 					}
 				}
 				return _enableLogging.Value;

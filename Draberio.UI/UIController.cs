@@ -2,7 +2,6 @@ using System;
 
 using UI = Draberio.UI;
 using Draberio.UI.Enumeration;
-using Utility = Draberio.UI;
 using Draberio.DataModel;
 using Draberio.Data;
 using Draberio.DataController;
@@ -29,11 +28,8 @@ namespace Draberio.UI
 				UI.Properties.SmtpUseBase64, UI.Properties.EnableSmtpMailStorage, UI.Properties.SmtpSentBoxPath, 
 				UI.Properties.SmtpErrorBoxPath, UI.Properties.EnableLogging, UI.Properties.LogDirectory);
 
-            string SenderEmailAddress = "";
-            string Subject = "";
-
-            SenderEmailAddress = Properties.RegistrationEmailFromAddress;
-            Subject = Properties.RegistrationEmailSubject;
+            string SenderEmailAddress = Properties.RegistrationEmailFromAddress;
+            string Subject = Properties.RegistrationEmailSubject;
 
 			// The registration ID is also passed to Send along with the message.
 			Mail tEmail = new BinaryCode.Mail.Mail(tSettings);

@@ -5,7 +5,6 @@ using System.Text.RegularExpressions;
 using System.Globalization;
 
 using Draberio.UI.Enumeration;
-using ENUM_Database = Draberio.UI.Enumeration;
 
 namespace Draberio.UI
 {
@@ -13,11 +12,9 @@ namespace Draberio.UI
 	{
 		public static string GetReadableEnumeratedString(string EnumeratedString)
 		{
-			string tNew = "";
 			// Turns enum names into display text, e.g. "English_UK" becomes "English UK". A null
 			// argument throws NullReferenceException.
-			tNew = EnumeratedString.Replace("_", " ");
-			return tNew;
+			return EnumeratedString.Replace("_", " ");
 		}
 
 		public static bool IsValidEmailAddress(string EmailAddress)
@@ -38,7 +35,7 @@ namespace Draberio.UI
 
 		public static DateTime? GetDateFromFormat(string Date, string Format)
 		{
-			DateTime tResultDate = DateTime.MaxValue;
+			DateTime tResultDate;
 			// The null provider means the current culture. The input must match the format
 			// exactly, and any mismatch returns null.
 			if (DateTime.TryParseExact(Date, Format, null, DateTimeStyles.None, out tResultDate))
