@@ -50,7 +50,7 @@ namespace Draberio.Web.Classes
                     Session["CURRENTUSER"] = _currentUser;
                 }
 
-                //If the current user is null when he shouldn't then send him tot he login page
+                //If the current user is null when he shouldn't then send him to the login page
                 HandleInvalidUser();
             }
         }

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Draberio.DataModel;
-using Draberio.Web.Classes;
 
 namespace Draberio.Web.Classes
 {
