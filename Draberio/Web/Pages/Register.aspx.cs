@@ -82,12 +82,12 @@ namespace Draberio.Web.Pages
                 txtTitle.Text = CurrentUser.Title == null ? "" : CurrentUser.Title.Title;
                 txtInitials.Text = CurrentUser.Initials;
                 txtIdentityNumber.Text = CurrentUser.IdNumber;
-                txtDateOfBirth.Text = CurrentUser.DateOfBirth.ToString("yyyy-MM-dd");
+                txtDateOfBirth.Text = CurrentUser.DateOfBirth.ToString(Utilities.SystemDateFormat);
                 // GenderID 1 selects male and 2 selects female. Any other value, or no gender,
                 // leaves both unchecked.
-                if (CurrentUser.Gender != null && CurrentUser.Gender.GenderID == 1)
+                if (CurrentUser.Gender != null && CurrentUser.Gender.GenderID == (int)EnumGender.Male)
                     radMale.Checked = true;
-                if (CurrentUser.Gender != null && CurrentUser.Gender.GenderID == 2)
+                if (CurrentUser.Gender != null && CurrentUser.Gender.GenderID == (int)EnumGender.Female)
                     radFemale.Checked = true;
                 txtEmailAddress.Text = CurrentUser.EmailAddress;
                 txtHomeLanguage.Text = CurrentUser.Language == null ? "" : CurrentUser.Language.Language;

@@ -80,7 +80,7 @@ namespace Draberio.Web.UserControls
             string firstName = txtFirstName.Text;
             string lastName = txtLastName.Text;
             string password = txtRegisterPassword.Text;
-            DateTime? DoB = DateTime.Now;
+            DateTime? DoB;
             string email = txtEmailAdress.Text;
             // Gender is "M" or "F", or an empty string when neither radio button is checked.
             string gender = radMale.Checked ? "M" : radFemale.Checked ? "F" : "";
@@ -103,8 +103,8 @@ namespace Draberio.Web.UserControls
 
                 if (user == null)
                 {
-                    //This user means that the user already exists. But we will so him anyway
-                    //set the email and password into this function so it can retur mthe user to us
+                    //This means that the user already exists. But we will log him on anyway:
+                    //pass the email and password to this function so it can return the user to us
                     user = UserController.GetUser(email, password);
 
                     if (user != null)
@@ -166,25 +166,20 @@ namespace Draberio.Web.UserControls
 
         protected void doLogin()
         {
-            UserModel user = null;
-
             string userName = txtLoginUsername.Text;
-            string pasword = txtLoginPassword.Text;
+            string password = txtLoginPassword.Text;
 
             // The username goes in the same argument slot that registration fills with the email
             // address.
-            user = UserController.GetUser(userName, pasword);
+            UserModel user = UserController.GetUser(userName, password);
 
             BasePage currentPage = ((BasePage)this.Page);
             //Set Cookie
             if (user != null)
             {
                 currentPage.CurrentUser = user;
-                HttpCookie cookie;
-
-                cookie = null;
                 //Glean Cookie
-                cookie = Request.Cookies["DRABERIOLOGIN"];
+                HttpCookie cookie = Request.Cookies["DRABERIOLOGIN"];
 
                 if (chkRememberUsername.Checked)
                 {
@@ -209,7 +204,7 @@ namespace Draberio.Web.UserControls
                 {
                     if (chkRememberUsername.Checked)
                     {
-                        //Remember the specified username for 1 monnth
+                        //Remember the specified username for 1 month
                         cookie.Expires = DateTime.Now.AddMonths(1);
                     }
                     Response.Cookies.Add(cookie);
@@ -242,7 +237,7 @@ namespace Draberio.Web.UserControls
 
             currentPage.Messages.Add(new UI.Message(EnumMessageOrigin.Application, title, message));
 
-            ((BasePage)this.Page).CurrentUser = null;
+            currentPage.CurrentUser = null;
         }
 
         #endregion lnkLogout_Click
@@ -258,9 +253,9 @@ namespace Draberio.Web.UserControls
             }
             else
             {
-                string firstName = ((PersonModel)((BasePage)this.Page).CurrentUser).FullName;
+                string fullName = ((BasePage)this.Page).CurrentUser.FullName;
 
-                lblWelcome.Text = "Welcome " + firstName;
+                lblWelcome.Text = "Welcome " + fullName;
 
                 pnlMenuLogin.Visible = false;
                 pnlMenuWelcome.Visible = true;
